@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// Drives a form as a user would: the device stand-in on a free loopback port, the form's own
+	/// controls, and the message boxes it shows read and closed.
+	/// </summary>
+	static class Ui
+	{
+		public static int StartDevice(params string[] lines)
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, lines);
+			return new DeviceStandIn.Device(file).Start(0);
+		}
+
+		public static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		public static T Get<T>(Form form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		public static string Text(Form form, string name)
+		{
+			return Get<Control>(form, name).Text.TrimEnd('\0');
+		}
+
+		/// <summary>
+		/// Clicks the button, answers each message box it shows, and returns the boxes' texts.
+		/// </summary>
+		public static List<string> Click(Form form, string button, DialogResult answer = DialogResult.OK)
+		{
+			var texts = new List<string>();
+			var timer = new Timer { Interval = 20 };
+			timer.Tick += (sender, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+				{
+					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = answer;
+					box.Close();
+				}
+			};
+			var control = Get<Button>(form, button);
+			// A button on a tab that is not shown cannot be clicked: the user opens its tab first.
+			for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+				if (parent is TabPage page)
+					((TabControl)page.Parent).SelectedTab = page;
+			timer.Start();
+			control.PerformClick();
+			timer.Stop();
+			return texts;
+		}
+
+		public static List<string> Click(Form form, string button, string input, string box = "txtSet")
+		{
+			Get<TextBox>(form, box).Text = input;
+			return Click(form, button);
+		}
+	}
+}
