@@ -1967,7 +1967,7 @@ namespace Device
 
             // Platform and product code are read again on every export. The readers below depend
             // on both, and the same connection may now reach a different terminal.
-            _ZkPlatform = axCZKEM1.IsTFTMachine(iMachineNumber) ? ZkPlatform.Tft : ZkPlatform.Blackwhite;
+            _ZkPlatform = axCZKEM1.IsTFTMachine(iMachineNumber) ? ZkPlatform.TFT : ZkPlatform.BW;
 
             {
                 string productCode = null;
@@ -1979,7 +1979,7 @@ namespace Device
 
             var events = new List<TerminalEvent>();
 
-            if (_ZkPlatform == ZkPlatform.Blackwhite)
+            if (_ZkPlatform == ZkPlatform.BW)
             {
                 ReadBwEvents(events, axCZKEM1);
             }
@@ -2055,8 +2055,8 @@ namespace Device
                     info.InOut = ((io == ZkEventKind.CheckIn) ||
                                   (io == ZkEventKind.BreakIn) ||
                                   (io == ZkEventKind.OperationalTimeIn))
-                                     ? TerminalEventInOutKind.In
-                                     : TerminalEventInOutKind.Out;
+                                     ? TerminalEventInOutKind.GenericCheckIn
+                                     : TerminalEventInOutKind.GenericCheckOut;
 
                     info.InOutParameter = dwInOutMode;
                     info.InOutParameter = dwInOutMode;
@@ -2112,8 +2112,8 @@ namespace Device
                 info.InOut = ((io == ZkEventKind.CheckIn) ||
                               (io == ZkEventKind.BreakIn) ||
                               (io == ZkEventKind.OperationalTimeIn))
-                                 ? TerminalEventInOutKind.In
-                                 : TerminalEventInOutKind.Out;
+                                 ? TerminalEventInOutKind.GenericCheckIn
+                                 : TerminalEventInOutKind.GenericCheckOut;
                 info.InOutParameter = dwInOutMode;
 
                 if (io == ZkEventKind.AccessDenied)
