@@ -136,5 +136,162 @@ namespace Tests
 			Assert.Equal("Hibernate", Choose("cbInfo", 17, "btnGetDeviceInfo", "txtGetDeviceInfo"));
 			Assert.Equal("Auto", Choose("cbInfo", 28, "btnGetDeviceInfo", "txtGetDeviceInfo"));
 		}
+
+		const string Set = "Setting command has been successfully sent!";
+
+		[Fact]
+		public void SetTabStoresNetworkSettings()
+		{
+			Connect();
+			Assert.Equal(new[] { "IP Address is required" }, Click(form, "btnSetDeviceIP", ""));
+			Assert.Equal(new[] { Set + "IP addressCurrent Value : 10.1.2.3" }, Click(form, "btnSetDeviceIP", "10.1.2.3"));
+			Assert.Equal(new[] { Set + "NetMaskCurrent Value : 255.255.0.0" }, Click(form, "btnSetNetworkMask", "255.255.0.0"));
+			Assert.Equal(new[] { Set + "GATEIPAddressCurrent Value : 10.1.2.254" }, Click(form, "btnSetGateway", "10.1.2.254"));
+			Assert.Equal(new[] { Set + "UDPPortCurrent Value : 5005" }, Click(form, "btnSetPort", "5005"));
+			Click(form, "btnGetIPSettings");
+			Assert.Equal("IP Address10.1.2.3Mask255.255.0.0Gateway10.1.2.254", Text(form, "txtShow"));
+		}
+
+		[Fact]
+		public void SetTabStoresDeviceInfoAndChecksForAnEmptyBox()
+		{
+			Connect();
+			Assert.Equal(new[] { "Please input the delay time" }, Click(form, "btnSetLockDelay", ""));
+			Assert.Equal(new[] { "Please input the 1:N threshold value first" }, Click(form, "btn1nThreshold", ""));
+			Assert.Equal(new[] { "Please input the repeated record delay value first" }, Click(form, "btnRepRecDelay", ""));
+			Assert.Equal(new[] { Set + "Lock DelayCurrent Value : 7" }, Click(form, "btnSetLockDelay", "7"));
+			Assert.Equal(new[] { Set + "1:N ThresholdCurrent Value : 40" }, Click(form, "btn1nThreshold", "40"));
+			Assert.Equal(new[] { Set + "Rep Rec DelayCurrent Value : 3" }, Click(form, "btnRepRecDelay", "3"));
+			Assert.Equal("7", Choose("cbInfo", 4, "btnGetDeviceInfo", "txtGetDeviceInfo"));
+			Assert.Equal("40", Choose("cbInfo", 22, "btnGetDeviceInfo", "txtGetDeviceInfo"));
+			Assert.Equal("3", Choose("cbInfo", 7, "btnGetDeviceInfo", "txtGetDeviceInfo"));
+			Click(form, "btnBeep", "200");
+			Assert.Contains("BEEP 200 -> OK", DeviceConsole.ToString());
+		}
+
+		[Fact]
+		public void AlgorithmVersionIsTenOrNine()
+		{
+			Connect();
+			Assert.Equal(new[] { Set + "Math versionCurrent Value : 9" }, Click(form, "btnChangeTo9", "11"));
+			Click(form, "btnGetProductCode");
+			Assert.EndsWith("9", Text(form, "txtShow"));
+			Assert.Equal(new[] { Set + "Math versionCurrent Value : 10" }, Click(form, "btnChangeTo9", "10"));
+		}
+
+		[Fact]
+		public void AlgorithmVersionOfAnEXTerminalAsksTwiceAndNoStops()
+		{
+			Connect("~ProductCode=FP EX");
+			Get<TextBox>(form, "txtSet").Text = "9";
+			Assert.Single(Click(form, "btnChangeTo9", DialogResult.No));
+			Click(form, "btnGetProductCode");
+			Assert.EndsWith("10", Text(form, "txtShow"));
+			List<string> asked = Click(form, "btnChangeTo9", DialogResult.Yes);
+			Assert.Equal(3, asked.Count);
+			Assert.Equal(Set + "Math versionCurrent Value : 9", asked[2]);
+		}
+
+		[Fact]
+		public void CardOnlyMessagesAgreeWithTheStoredValue()
+		{
+			Connect();
+			Assert.Equal(new[] { Set + "MultifactorCurrent Value : Disabled" }, Click(form, "btnCardOnlyEnable"));
+			Assert.Equal(new[] { "Multifactor is disabled" }, Click(form, "btnCardOnlyEnable"));
+			Assert.Equal(new[] { Set + "MultifactorCurrent Value : Enabled" }, Click(form, "btnCardOnlyDisable"));
+			Assert.Equal(new[] { "Multifactor is enabled" }, Click(form, "btnCardOnlyDisable"));
+		}
+
+		[Fact]
+		public void SoundTabPlaysUploadsDeletesAndSetsTheVolume()
+		{
+			Get<ComboBox>(form, "cbVoiceType").SelectedIndex = 2;
+			Connect();
+			Get<ComboBox>(form, "cbVoiceType").SelectedIndex = 3;
+			Assert.Contains("PLAYVOICE 3 -> OK", DeviceConsole.ToString());
+			Click(form, "btnSetCustomVoice");
+			Assert.Equal("False", form.Text);
+			string wav = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllBytes(wav, new byte[] { 82, 73, 70, 70, 1, 2, 3 });
+			Click(form, "btnSetCustomVoice", file: wav);
+			Assert.Equal("True", form.Text);
+			Assert.Contains("ADD Voice:3,UklGRgECAw== -> OK", DeviceConsole.ToString());
+			Click(form, "btnDelCustomVoice");
+			Assert.Equal("True", form.Text);
+			Click(form, "btnDelCustomVoice");
+			Assert.Equal("False", form.Text);
+			Click(form, "btnGetVolume");
+			Assert.Equal("67", Text(form, "lblVolumeValue"));
+			Assert.Equal(67, Get<HScrollBar>(form, "hsbSetVolume").Value);
+			Get<HScrollBar>(form, "hsbSetVolume").Value = 80;
+			Assert.Equal(new[] { Set + "VOLUMECurrent Value : 80" }, Click(form, "btnApplyVolume"));
+			Click(form, "btnGetVolume");
+			Assert.Equal("80", Text(form, "lblVolumeValue"));
+		}
+
+		[Fact]
+		public void ControlTabReachesTheTerminalAndDeletesItsData()
+		{
+			Connect();
+			Click(form, "btnRestartDevice");
+			Assert.Contains("RESTART -> OK", DeviceConsole.ToString());
+			Assert.Equal(new[] { "DeleteEnrollData= True" }, Click(form, "buttonDeleteUser"));
+			Assert.Equal("1", Choose("cbMemoryStatus", 2, "btnGetDeviceStatus", "txtGetDeviceStatus"));
+			Assert.Equal("1", Choose("cbMemoryStatus", 3, "btnGetDeviceStatus", "txtGetDeviceStatus"));
+			Get<NumericUpDown>(form, "numericUpDownUserNomber").Value = 99;
+			Assert.Equal(new[] { "DeleteEnrollData= False" }, Click(form, "buttonDeleteUser"));
+			Assert.Equal(new[] { "Data " }, Click(form, "btnClearAllData"));
+			Assert.Equal("0", Choose("cbMemoryStatus", 1, "btnGetDeviceStatus", "txtGetDeviceStatus"));
+			Click(form, "btnPowerOffDevice");
+			Assert.Contains("POWEROFF -> OK", DeviceConsole.ToString());
+			Assert.Equal("Connect", Text(form, "btnConnect"));
+		}
+
+		string[] Export(string asked)
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".txt");
+			Assert.Equal(new[] { asked }, Click(form, "buttonExportEvents", file: file));
+			return System.IO.File.ReadAllLines(file);
+		}
+
+		static string Event(int user, string inOut, string kind, int hour, int minute, int second)
+		{
+			return string.Format("UserId: {0}, InOut: {1}, Kind: {2}, DateTime: {3}", user, inOut, kind, new DateTime(2024, 5, 6, hour, minute, second));
+		}
+
+		[Fact]
+		public void ExportWritesTheTftLogAgainEachTimeUntilCleared()
+		{
+			Connect("Log:2,0,2,2024-05-06 10:00:00");
+			string[] expected =
+			{
+				Event(1, "GenericCheckIn", "Fingerprint", 8, 0, 1),
+				Event(3, "AccessDenied", "Card", 9, 15, 0),
+				Event(2, "GenericCheckOut", "Password", 10, 0, 0),
+			};
+			Assert.Equal(expected, Export("Количество событий на устройстве: 4. Сохранить их?"));
+			Assert.Equal(expected, Export("Количество событий на устройстве: 4. Сохранить их?"));
+			Assert.Equal(new[] { "Удалить все события на устройстве?", "Все события удалены" }, Click(form, "buttonEventsClear"));
+			Assert.Equal(new[] { "Терминал не содержит событий" }, Click(form, "buttonExportEvents"));
+		}
+
+		[Fact]
+		public void ExportFromFingerPassV8SwapsInOutModes()
+		{
+			Connect("~ProductCode=Finger Pass V8", "Log:2,0,2,2024-05-06 10:00:00", "Log:2,0,3,2024-05-06 11:00:00");
+			string[] lines = Export("Количество событий на устройстве: 5. Сохранить их?");
+			Assert.Equal(Event(2, "GenericCheckIn", "Password", 10, 0, 0), lines[2]);
+			Assert.Equal(Event(2, "GenericCheckOut", "Password", 11, 0, 0), lines[3]);
+		}
+
+		[Fact]
+		public void ExportFromBlackAndWhiteSkipsUnreadableTimes()
+		{
+			int port = StartDevice("~Platform=ZEM510_BW", "~ProductCode=F4", "DeviceTime=2024-05-06 07:08:09",
+				"Log:1,1,0,2024-05-06 08:00:01", "Log:3,1,0,06.05.2024 09:00", "Log:2,0,7,2024-05-06 09:15:00");
+			Connect(port);
+			Assert.Equal(new[] { Event(1, "GenericCheckIn", "Fingerprint", 8, 0, 1), Event(2, "AccessDenied", "Password", 9, 15, 0) },
+				Export("Количество событий на устройстве: 3. Сохранить их?"));
+		}
 	}
 }

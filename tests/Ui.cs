@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -17,8 +18,14 @@ namespace Tests
 	/// </summary>
 	static class Ui
 	{
+		/// <summary>
+		/// What the device stand-ins print, each request they handle.
+		/// </summary>
+		public static readonly StringWriter DeviceConsole = new StringWriter();
+
 		public static int StartDevice(params string[] lines)
 		{
+			Console.SetOut(DeviceConsole);
 			string file = Path.GetTempFileName();
 			File.WriteAllLines(file, lines);
 			return new DeviceStandIn.Device(file).Start(0);
@@ -33,9 +40,14 @@ namespace Tests
 			return port;
 		}
 
-		public static T Get<T>(Form form, string name)
+		public static T Get<T>(object owner, string name)
 		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			for (Type type = owner.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
 		}
 
 		public static string Text(Form form, string name)
@@ -44,9 +56,10 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Clicks the button, answers each message box it shows, and returns the boxes' texts.
+		/// Clicks the button, answers each message box it shows, chooses the file in a file dialog
+		/// (or cancels it when there is none), and returns the boxes' texts.
 		/// </summary>
-		public static List<string> Click(Form form, string button, DialogResult answer = DialogResult.OK)
+		public static List<string> Click(Form form, string button, DialogResult answer = DialogResult.OK, string file = null)
 		{
 			var texts = new List<string>();
 			var timer = new Timer { Interval = 20 };
@@ -57,6 +70,13 @@ namespace Tests
 					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
 					box.DialogResult = answer;
 					box.Close();
+				}
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+				{
+					var chooser = Get<FileDialog>(dialog, "owner");
+					if (file != null)
+						Get<ComboBox>(chooser, "fileNameComboBox").Text = file;
+					Get<Button>(chooser, file == null ? "cancelButton" : "openSaveButton").PerformClick();
 				}
 			};
 			var control = Get<Button>(form, button);

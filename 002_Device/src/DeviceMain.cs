@@ -145,13 +145,13 @@ namespace Device
             {
                 if (data == "0")
                 {
-                    MessageBox.Show("Multifactor is enabled");
+                    MessageBox.Show("Multifactor is disabled");
                     this.Cursor = Cursors.Default;
                     return;
                 }
                 if (axCZKEM1.SetSysOption(iMachineNumber, "OnlyPINCard", "0"))
                 {
-                    MessageBox.Show(resManager.GetString("sSuccesfullySet") + "Multifactor" + resManager.GetString("sCurrentValue") + "Disabled", resManager.GetString("sOperationReturnedSuccess"));
+                    MessageBox.Show(resManager.GetString("sSuccessfullySet") + "Multifactor" + resManager.GetString("sCurrentValue") + "Disabled", resManager.GetString("sOperationReturnedSuccess"));
                 }
             }
             else
@@ -175,13 +175,13 @@ namespace Device
             {
                 if (data == "1")
                 {
-                    MessageBox.Show("Multifactor is disabled");
+                    MessageBox.Show("Multifactor is enabled");
                     this.Cursor = Cursors.Default;
                     return;
                 }
                 if (axCZKEM1.SetSysOption(iMachineNumber, "OnlyPINCard", "1"))
                 {
-                    MessageBox.Show(resManager.GetString("sSuccesfullySet") + "Multifactor" + resManager.GetString("sCurrentValue") + "Enabled", resManager.GetString("sOperationReturnedSuccess"));
+                    MessageBox.Show(resManager.GetString("sSuccessfullySet") + "Multifactor" + resManager.GetString("sCurrentValue") + "Enabled", resManager.GetString("sOperationReturnedSuccess"));
                 }
             }
             else
