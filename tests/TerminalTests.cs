@@ -110,9 +110,9 @@ namespace Tests
 		public void StatusTabCountsWhatTheTerminalHolds()
 		{
 			Connect();
-			var counts = new[] { 1, 3, 3, 2, 3 };
+			// Administrators (a value of the terminal), users, fingerprints, passwords, attendance records.
 			int[] positions = { 0, 1, 2, 3, 5 };
-			Assert.Equal(counts, positions.Select(p => int.Parse(Choose("cbMemoryStatus", p, "btnGetDeviceStatus", "txtGetDeviceStatus"))));
+			Assert.Equal(new[] { "1", "3", "3", "2", "3" }, positions.Select(p => Choose("cbMemoryStatus", p, "btnGetDeviceStatus", "txtGetDeviceStatus")));
 			Assert.Equal("5", Choose("cbInfo", 1, "btnGetDeviceInfo", "txtGetDeviceInfo"));
 		}
 
