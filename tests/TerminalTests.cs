@@ -65,8 +65,8 @@ namespace Tests
 			Assert.Equal("Connected", Text(form, "lblState"));
 			Assert.Equal("Disconnect", Text(form, "btnConnect"));
 			var start = new DateTime(2024, 5, 6, 7, 8, 9);
-			var until = DateTime.Now.AddSeconds(1.5);
-			while (DateTime.Now < until)
+			var until = DateTime.Now.AddSeconds(5);
+			while (Text(form, "lblDeviceTime") == "Device Time: -" && DateTime.Now < until)
 				Application.DoEvents();
 			Assert.Equal(string.Format("Device Time: {0:G}", start.AddSeconds(1)), Text(form, "lblDeviceTime"));
 			Assert.Empty(Click(form, "btnConnect"));
