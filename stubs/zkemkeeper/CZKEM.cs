@@ -62,7 +62,6 @@ namespace zkemkeeper
 		StreamReader reader;
 		StreamWriter writer;
 		int lastError;
-		int commPassword;
 		/// <summary>
 		/// The attendance records being read, fetched at the first read; after the last one the
 		/// next read returns false and starts again from the first.
@@ -113,6 +112,15 @@ namespace zkemkeeper
 			return Ask("LIST " + kind)?.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(r => r.Split(',')).ToList();
 		}
 
+		/// <summary>
+		/// Splits a "yyyy-MM-dd HH:mm:ss" text into its fields, as the terminal hands them over.
+		/// </summary>
+		static void ReadTime(string text, out int year, out int month, out int day, out int hour, out int minute, out int second)
+		{
+			int[] t = text.Split('-', ' ', ':').Select(int.Parse).ToArray();
+			year = t[0]; month = t[1]; day = t[2]; hour = t[3]; minute = t[4]; second = t[5];
+		}
+
 		bool Fail(int code)
 		{
 			lastError = code;
@@ -156,11 +164,10 @@ namespace zkemkeeper
 		public bool PowerOffDevice(int dwMachineNumber) => Ask("POWEROFF") != null;
 		public bool ClearGLog(int dwMachineNumber) => Ask("DEL Log:") != null;
 
-		public bool SetCommPassword(int CommKey)
-		{
-			commPassword = CommKey;
-			return true;
-		}
+		/// <summary>
+		/// The device stand-in checks no communication password, so there is nothing to keep.
+		/// </summary>
+		public bool SetCommPassword(int CommKey) => true;
 
 		public bool SetDeviceCommPwd(int dwMachineNumber, int CommKey) => Set("COMKey", CommKey);
 		public bool GetSysOption(int dwMachineNumber, string Option, out string Value) => Get(Option, out Value);
@@ -195,8 +202,7 @@ namespace zkemkeeper
 			string value;
 			if (!Get("DeviceTime", out value))
 				return false;
-			int[] t = value.Split('-', ' ', ':').Select(int.Parse).ToArray();
-			dwYear = t[0]; dwMonth = t[1]; dwDay = t[2]; dwHour = t[3]; dwMinute = t[4]; dwSecond = t[5];
+			ReadTime(value, out dwYear, out dwMonth, out dwDay, out dwHour, out dwMinute, out dwSecond);
 			return true;
 		}
 
@@ -281,11 +287,10 @@ namespace zkemkeeper
 			dwVerifyMode = dwInOutMode = dwYear = dwMonth = dwDay = dwHour = dwMinute = dwSecond = 0;
 			if (!NextLog(out record))
 				return false;
-			int[] t = record[3].Split('-', ' ', ':').Select(int.Parse).ToArray();
 			dwEnrollNumber = record[0];
 			dwVerifyMode = int.Parse(record[1]);
 			dwInOutMode = int.Parse(record[2]);
-			dwYear = t[0]; dwMonth = t[1]; dwDay = t[2]; dwHour = t[3]; dwMinute = t[4]; dwSecond = t[5];
+			ReadTime(record[3], out dwYear, out dwMonth, out dwDay, out dwHour, out dwMinute, out dwSecond);
 			return true;
 		}
 
