@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using DeviceCtrlUtil.C3;
 using Xunit;
 using static Tests.Ui;
@@ -22,12 +20,6 @@ namespace Tests
 			form.Close();
 		}
 
-		List<string> Connect(int toPort)
-		{
-			Get<TextBox>(form, "txtIP").Text = "127.0.0.1";
-			return Click(form, "btnConnect", toPort.ToString(), "txtPort");
-		}
-
 		[Fact]
 		public void StartShowsConnectionBoxAndBothTabs()
 		{
@@ -41,7 +33,7 @@ namespace Tests
 		[Fact]
 		public void ConnectAndDisconnectToggleTheButton()
 		{
-			Assert.Equal(new[] { "Connect device success" }, Connect(port));
+			Assert.Equal(new[] { "Connect device success" }, Connect(form, port));
 			Assert.Equal("Disconnect", Text(form, "btnConnect"));
 			Assert.Empty(Click(form, "btnConnect"));
 			Assert.Equal("Connect", Text(form, "btnConnect"));
@@ -50,14 +42,14 @@ namespace Tests
 		[Fact]
 		public void ConnectFailureShowsTheCode()
 		{
-			Assert.Equal(new[] { "Connect device failed, error code =-1" }, Connect(FreePort()));
+			Assert.Equal(new[] { "Connect device failed, error code =-1" }, Connect(form, FreePort()));
 			Assert.Equal("Connect", Text(form, "btnConnect"));
 		}
 
 		[Fact]
 		public void GetButtonsShowThePanelsReply()
 		{
-			Connect(port);
+			Connect(form, port);
 			Click(form, "btnGetSerialNumber");
 			Assert.Equal("~SerialNumber=SN42", Text(form, "txtShow"));
 			Click(form, "btnGetIPSettings");
@@ -67,14 +59,14 @@ namespace Tests
 		[Fact]
 		public void NameThePanelLacksShowsTheCode()
 		{
-			Connect(port);
+			Connect(form, port);
 			Assert.Equal(new[] { "Get device parameter failed, error code =-2." }, Click(form, "btnGetFirmwareVersion"));
 		}
 
 		[Fact]
 		public void GetDateTimeDecodesThePanelsInteger()
 		{
-			Connect(port);
+			Connect(form, port);
 			Click(form, "bGetDateTime");
 			Assert.Equal("2024-01-15 09:30:00", Text(form, "txtShow"));
 		}
@@ -82,7 +74,7 @@ namespace Tests
 		[Fact]
 		public void SetIPAddressAndNetMaskAreStored()
 		{
-			Connect(port);
+			Connect(form, port);
 			Assert.Equal(new[] { "Set device parameter success" }, Click(form, "btnSetDeviceIP", "10.1.2.3"));
 			Assert.Equal(new[] { "Set device parameter success" }, Click(form, "btnSetNetworkMask", "255.255.0.0"));
 			Click(form, "btnGetIPSettings");
@@ -98,7 +90,7 @@ namespace Tests
 		[Fact]
 		public void SetDateTimeRoundTripsAndRejectsOtherFormats()
 		{
-			Connect(port);
+			Connect(form, port);
 			Assert.Equal(new[] { "Set device parameter success" }, Click(form, "bSetDateTime", "2024-02-29 13:45:10"));
 			Click(form, "bGetDateTime");
 			Assert.Equal("2024-02-29 13:45:10", Text(form, "txtShow"));

@@ -33,13 +33,7 @@ namespace Tests
 
 		List<string> Connect(params string[] extra)
 		{
-			return Connect(StartDevice(Terminal.Concat(extra).ToArray()));
-		}
-
-		List<string> Connect(int port)
-		{
-			Get<TextBox>(form, "txtIP").Text = "127.0.0.1";
-			return Click(form, "btnConnect", port.ToString(), "txtPort");
+			return Ui.Connect(form, StartDevice(Terminal.Concat(extra).ToArray()));
 		}
 
 		string Choose(string combo, int index, string button, string result)
@@ -79,7 +73,7 @@ namespace Tests
 		public void ConnectErrorsAndButtonsWhileDisconnected()
 		{
 			Assert.Equal(new[] { "Specify the IP Address and Port" }, Click(form, "btnConnect"));
-			Assert.Equal(new[] { "Operation returned error!-1" }, Connect(FreePort()));
+			Assert.Equal(new[] { "Operation returned error!-1" }, Ui.Connect(form, FreePort()));
 			Assert.Equal("Connect", Text(form, "btnConnect"));
 			Assert.Equal(new[] { "Not Connected" }, Click(form, "btnGetPlatform"));
 		}
@@ -289,7 +283,7 @@ namespace Tests
 		{
 			int port = StartDevice("~Platform=ZEM510_BW", "~ProductCode=F4", "DeviceTime=2024-05-06 07:08:09",
 				"Log:1,1,0,2024-05-06 08:00:01", "Log:3,1,0,06.05.2024 09:00", "Log:2,0,7,2024-05-06 09:15:00");
-			Connect(port);
+			Ui.Connect(form, port);
 			Assert.Equal(new[] { Event(1, "GenericCheckIn", "Fingerprint", 8, 0, 1), Event(2, "AccessDenied", "Password", 9, 15, 0) },
 				Export("Количество событий на устройстве: 3. Сохранить их?"));
 		}

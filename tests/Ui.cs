@@ -67,7 +67,7 @@ namespace Tests
 			{
 				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
 				{
-					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					texts.Add(Get<string>(box, "msgbox_text"));
 					box.DialogResult = answer;
 					box.Close();
 				}
@@ -94,6 +94,15 @@ namespace Tests
 		{
 			Get<TextBox>(form, box).Text = input;
 			return Click(form, button);
+		}
+
+		/// <summary>
+		/// Connects either program to 127.0.0.1 at the port, through its connection box.
+		/// </summary>
+		public static List<string> Connect(Form form, int port)
+		{
+			Get<TextBox>(form, "txtIP").Text = "127.0.0.1";
+			return Click(form, "btnConnect", port.ToString(), "txtPort");
 		}
 	}
 }
