@@ -159,6 +159,7 @@ namespace Tests
 			Assert.Equal("7", Choose("cbInfo", 4, "btnGetDeviceInfo", "txtGetDeviceInfo"));
 			Assert.Equal("40", Choose("cbInfo", 22, "btnGetDeviceInfo", "txtGetDeviceInfo"));
 			Assert.Equal("3", Choose("cbInfo", 7, "btnGetDeviceInfo", "txtGetDeviceInfo"));
+			Assert.Equal(new[] { "Please input the beep time first" }, Click(form, "btnBeep", ""));
 			Click(form, "btnBeep", "200");
 			Assert.Contains("BEEP 200 -> OK", DeviceConsole.ToString());
 		}
@@ -204,7 +205,7 @@ namespace Tests
 			Get<ComboBox>(form, "cbVoiceType").SelectedIndex = 3;
 			Assert.Contains("PLAYVOICE 3 -> OK", DeviceConsole.ToString());
 			Click(form, "btnSetCustomVoice");
-			Assert.Equal("False", form.Text);
+			Assert.Equal("Device Control Utility v.1.0.0.0", form.Text);
 			string wav = System.IO.Path.GetTempFileName();
 			System.IO.File.WriteAllBytes(wav, new byte[] { 82, 73, 70, 70, 1, 2, 3 });
 			Click(form, "btnSetCustomVoice", file: wav);
@@ -212,6 +213,7 @@ namespace Tests
 			Assert.Contains("ADD Voice:3,UklGRgECAw== -> OK", DeviceConsole.ToString());
 			Click(form, "btnDelCustomVoice");
 			Assert.Equal("True", form.Text);
+			Click(form, "btnSetCustomVoice");
 			Click(form, "btnDelCustomVoice");
 			Assert.Equal("False", form.Text);
 			Click(form, "btnGetVolume");

@@ -1223,9 +1223,8 @@ namespace Device
                 return;
 
             //Select Custom Sound File (.wav) 
-            dlgSelectWav.ShowDialog();
-            // The ShowDialog result is ignored. On Cancel, FileName still holds the initial
-            // "dlgSelectWav" or the last chosen file, and that is what gets uploaded.
+            if (dlgSelectWav.ShowDialog() != DialogResult.OK)
+                return;
             axCZKEM1.EnableCustomizeVoice(iMachineNumber, cbVoiceType.SelectedIndex, 1);
             bool ret = axCZKEM1.SetCustomizeVoice(iMachineNumber, cbVoiceType.SelectedIndex, dlgSelectWav.FileName);
             // The result replaces the window title and its version text until restart.
@@ -1692,6 +1691,11 @@ namespace Device
             if (IsDeviceDisconnected())
                 return;
 
+            if (txtSet.Text.Trim() == "")
+            {
+                MessageBox.Show("Please input the beep time first", resManager.GetString("sError"));
+                return;
+            }
             string sData = txtSet.Text.Trim();
             this.Cursor = Cursors.WaitCursor;
             //---Tests the device speaker is working.
@@ -1956,7 +1960,7 @@ namespace Device
                 return;
             }
 
-            var dlg = new SaveFileDialog();
+            using var dlg = new SaveFileDialog();
             // The IP text goes into the suggested file name, so the user sees which terminal the
             // file came from.
             dlg.FileName = string.Format("terminal_{0}_events.txt", txtIP.Text);
@@ -1979,6 +1983,8 @@ namespace Device
 
             var events = new List<TerminalEvent>();
 
+            // Loads the log into the SDK's memory, where the readers below take it record by record.
+            axCZKEM1.ReadGeneralLogData(iMachineNumber);
             if (_ZkPlatform == ZkPlatform.BW)
             {
                 ReadBwEvents(events, axCZKEM1);
@@ -2139,10 +2145,10 @@ namespace Device
                 return;
             }
 
-            // The ClearGLog return value is not checked. The message below is shown whatever the
-            // device did.
-            axCZKEM1.ClearGLog(iMachineNumber);
-            MessageBox.Show("Все события удалены");
+            if (axCZKEM1.ClearGLog(iMachineNumber))
+                MessageBox.Show("Все события удалены");
+            else
+                ShowErrorMessage();
         }
     }
 }

@@ -51,6 +51,7 @@ namespace zkemkeeper
 		bool ClearData(int dwMachineNumber, int DataFlag);
 		bool DeleteEnrollData(int dwMachineNumber, int dwEnrollNumber, int dwEMachineNumber, int dwBackupNumber);
 		bool ClearGLog(int dwMachineNumber);
+		bool ReadGeneralLogData(int dwMachineNumber);
 		bool SSR_GetGeneralLogData(int dwMachineNumber, out string dwEnrollNumber, out int dwVerifyMode, out int dwInOutMode, out int dwYear, out int dwMonth, out int dwDay, out int dwHour, out int dwMinute, out int dwSecond, ref int dwWorkCode);
 		bool GetGeneralLogDataStr(int dwMachineNumber, ref int dwEnrollNumber, ref int dwVerifyMode, ref int dwInOutMode, ref string TimeStr);
 	}
@@ -63,8 +64,8 @@ namespace zkemkeeper
 		StreamWriter writer;
 		int lastError;
 		/// <summary>
-		/// The attendance records being read, fetched at the first read; after the last one the
-		/// next read returns false and starts again from the first.
+		/// The attendance records loaded by ReadGeneralLogData and read one by one; before a load
+		/// and after the last record a read returns false.
 		/// </summary>
 		List<string[]> log;
 		int logIndex;
@@ -264,20 +265,17 @@ namespace zkemkeeper
 			return Ask("DEL User:" + user[0] + ",") != null && Ask("ADD User:" + string.Join(",", user)) != null;
 		}
 
+		public bool ReadGeneralLogData(int dwMachineNumber)
+		{
+			log = Records("Log");
+			logIndex = 0;
+			return log != null;
+		}
+
 		bool NextLog(out string[] record)
 		{
-			record = null;
-			log = log ?? Records("Log");
-			if (log == null)
-				return false;
-			if (logIndex < log.Count)
-			{
-				record = log[logIndex++];
-				return true;
-			}
-			log = null;
-			logIndex = 0;
-			return Fail(NotHeld);
+			record = log != null && logIndex < log.Count ? log[logIndex++] : null;
+			return record != null || Fail(NotHeld);
 		}
 
 		public bool SSR_GetGeneralLogData(int dwMachineNumber, out string dwEnrollNumber, out int dwVerifyMode, out int dwInOutMode, out int dwYear, out int dwMonth, out int dwDay, out int dwHour, out int dwMinute, out int dwSecond, ref int dwWorkCode)
