@@ -19,6 +19,11 @@ namespace DeviceCtrlUtil.C3
 			{
 				components.Dispose();
 			}
+			if (handle != System.IntPtr.Zero)
+			{
+				Disconnect(handle);
+				handle = System.IntPtr.Zero;
+			}
 			base.Dispose(disposing);
 		}
 

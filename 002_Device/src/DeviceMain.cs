@@ -221,6 +221,8 @@ namespace Device
             {
                 components.Dispose();
             }
+            if (bIsConnected)
+                axCZKEM1.Disconnect();
             base.Dispose(disposing);
         }
 
