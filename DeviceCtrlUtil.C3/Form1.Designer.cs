@@ -45,7 +45,7 @@ namespace DeviceCtrlUtil.C3
 			this.lblIP = new System.Windows.Forms.Label();
 			this.gbSettings = new System.Windows.Forms.GroupBox();
 			this.tcSettingsTabs = new System.Windows.Forms.TabControl();
-			this.tabPage1 = new System.Windows.Forms.TabPage();
+			this.tpGetOptions = new System.Windows.Forms.TabPage();
 			this.bGetDateTime = new System.Windows.Forms.Button();
 			this.btnGetSerialNumber = new System.Windows.Forms.Button();
 			this.btnGetIPSettings = new System.Windows.Forms.Button();
@@ -61,7 +61,7 @@ namespace DeviceCtrlUtil.C3
 			((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
 			this.gbSettings.SuspendLayout();
 			this.tcSettingsTabs.SuspendLayout();
-			this.tabPage1.SuspendLayout();
+			this.tpGetOptions.SuspendLayout();
 			this.tpSetOptions.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -120,21 +120,21 @@ namespace DeviceCtrlUtil.C3
 			// tcSettingsTabs
 			// 
 			resources.ApplyResources(this.tcSettingsTabs, "tcSettingsTabs");
-			this.tcSettingsTabs.Controls.Add(this.tabPage1);
+			this.tcSettingsTabs.Controls.Add(this.tpGetOptions);
 			this.tcSettingsTabs.Controls.Add(this.tpSetOptions);
 			this.tcSettingsTabs.Name = "tcSettingsTabs";
 			this.tcSettingsTabs.SelectedIndex = 0;
 			// 
-			// tabPage1
+			// tpGetOptions
 			// 
-			resources.ApplyResources(this.tabPage1, "tabPage1");
-			this.tabPage1.Controls.Add(this.bGetDateTime);
-			this.tabPage1.Controls.Add(this.btnGetSerialNumber);
-			this.tabPage1.Controls.Add(this.btnGetIPSettings);
-			this.tabPage1.Controls.Add(this.txtShow);
-			this.tabPage1.Controls.Add(this.btnGetFirmwareVersion);
-			this.tabPage1.Name = "tabPage1";
-			this.tabPage1.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tpGetOptions, "tpGetOptions");
+			this.tpGetOptions.Controls.Add(this.bGetDateTime);
+			this.tpGetOptions.Controls.Add(this.btnGetSerialNumber);
+			this.tpGetOptions.Controls.Add(this.btnGetIPSettings);
+			this.tpGetOptions.Controls.Add(this.txtShow);
+			this.tpGetOptions.Controls.Add(this.btnGetFirmwareVersion);
+			this.tpGetOptions.Name = "tpGetOptions";
+			this.tpGetOptions.UseVisualStyleBackColor = true;
 			// 
 			// bGetDateTime
 			// 
@@ -233,8 +233,8 @@ namespace DeviceCtrlUtil.C3
 			((System.ComponentModel.ISupportInitialize)(this.pbLogo)).EndInit();
 			this.gbSettings.ResumeLayout(false);
 			this.tcSettingsTabs.ResumeLayout(false);
-			this.tabPage1.ResumeLayout(false);
-			this.tabPage1.PerformLayout();
+			this.tpGetOptions.ResumeLayout(false);
+			this.tpGetOptions.PerformLayout();
 			this.tpSetOptions.ResumeLayout(false);
 			this.tpSetOptions.PerformLayout();
 			this.ResumeLayout(false);
@@ -255,7 +255,7 @@ namespace DeviceCtrlUtil.C3
 		private System.Windows.Forms.Button btnSetNetworkMask;
 		private System.Windows.Forms.TextBox txtSet;
 		private System.Windows.Forms.Button btnSetDeviceIP;
-		private System.Windows.Forms.TabPage tabPage1;
+		private System.Windows.Forms.TabPage tpGetOptions;
 		private System.Windows.Forms.Button btnGetSerialNumber;
 		private System.Windows.Forms.Button btnGetIPSettings;
 		private System.Windows.Forms.TextBox txtShow;

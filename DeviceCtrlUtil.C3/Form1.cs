@@ -207,9 +207,9 @@ namespace DeviceCtrlUtil.C3
 			int minute = (tt / 60) % 60;
 			int hour = (tt / 3600) % 24;
 			int day = (tt / 86400) % 31 + 1;
-			int mounth = (tt / 86400 / 31) % 12 + 1;
+			int month = (tt / 86400 / 31) % 12 + 1;
 			int year = (tt / 86400 / 31 / 12) + 2000;
-			return new DateTime(year, mounth, day, hour, minute, second);
+			return new DateTime(year, month, day, hour, minute, second);
 		}
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace Tests
 			Assert.Equal("", Text(form, "txtIP"));
 			Assert.Equal("4370", Text(form, "txtPort"));
 			Assert.Equal("Connect", Text(form, "btnConnect"));
-			Assert.Equal("Get", Text(form, "tabPage1"));
+			Assert.Equal("Get", Text(form, "tpGetOptions"));
 			Assert.Equal("Set", Text(form, "tpSetOptions"));
 		}
 
