@@ -88,7 +88,7 @@ namespace Device
         private Button buttonExportEvents;
         private Button buttonEventsClear;
         private Button button1;
-        private NumericUpDown numericUpDownUserNomber;
+        private NumericUpDown numericUpDownUserNumber;
         private Button buttonDeleteUser;
         /// <summary>
         /// Read from the device at connect time, then advanced one second per timer tick.
@@ -198,14 +198,14 @@ namespace Device
             try
             {
                 // The spinner limits the number to 1..10000, so the cast cannot overflow.
-                int iNomber = (int)numericUpDownUserNomber.Value;
+                int iNumber = (int)numericUpDownUserNumber.Value;
                 bool result;
                 // The code passes the same iMachineNumber as both the first and the third
                 // argument.
-                result = axCZKEM1.DeleteEnrollData(iMachineNumber, iNomber, iMachineNumber, 11);
+                result = axCZKEM1.DeleteEnrollData(iMachineNumber, iNumber, iMachineNumber, 11);
                 // Only the second call's result reaches the message. A failure of the first call
                 // is overwritten and not shown.
-                result = axCZKEM1.DeleteEnrollData(iMachineNumber, iNomber, iMachineNumber, 10);
+                result = axCZKEM1.DeleteEnrollData(iMachineNumber, iNumber, iMachineNumber, 10);
 
                 MessageBox.Show("DeleteEnrollData= " + result.ToString());
             }
@@ -278,7 +278,7 @@ namespace Device
             this.cbInfo = new System.Windows.Forms.ComboBox();
             this.btnGetDeviceInfo = new System.Windows.Forms.Button();
             this.tpControl = new System.Windows.Forms.TabPage();
-            this.numericUpDownUserNomber = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownUserNumber = new System.Windows.Forms.NumericUpDown();
             this.buttonDeleteUser = new System.Windows.Forms.Button();
             this.buttonEventsClear = new System.Windows.Forms.Button();
             this.buttonExportEvents = new System.Windows.Forms.Button();
@@ -303,7 +303,7 @@ namespace Device
             this.tpSound.SuspendLayout();
             this.tpStatus.SuspendLayout();
             this.tpControl.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownUserNomber)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownUserNumber)).BeginInit();
             this.gbConnection.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
             this.SuspendLayout();
@@ -833,7 +833,7 @@ namespace Device
             // tpControl
             // 
             resources.ApplyResources(this.tpControl, "tpControl");
-            this.tpControl.Controls.Add(this.numericUpDownUserNomber);
+            this.tpControl.Controls.Add(this.numericUpDownUserNumber);
             this.tpControl.Controls.Add(this.buttonDeleteUser);
             this.tpControl.Controls.Add(this.buttonEventsClear);
             this.tpControl.Controls.Add(this.buttonExportEvents);
@@ -843,21 +843,21 @@ namespace Device
             this.tpControl.Name = "tpControl";
             this.tpControl.UseVisualStyleBackColor = true;
             // 
-            // numericUpDownUserNomber
+            // numericUpDownUserNumber
             // 
-            resources.ApplyResources(this.numericUpDownUserNomber, "numericUpDownUserNomber");
-            this.numericUpDownUserNomber.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.numericUpDownUserNumber, "numericUpDownUserNumber");
+            this.numericUpDownUserNumber.Maximum = new decimal(new int[] {
             10000,
             0,
             0,
             0});
-            this.numericUpDownUserNomber.Minimum = new decimal(new int[] {
+            this.numericUpDownUserNumber.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.numericUpDownUserNomber.Name = "numericUpDownUserNomber";
-            this.numericUpDownUserNomber.Value = new decimal(new int[] {
+            this.numericUpDownUserNumber.Name = "numericUpDownUserNumber";
+            this.numericUpDownUserNumber.Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -995,7 +995,7 @@ namespace Device
             this.tpStatus.ResumeLayout(false);
             this.tpStatus.PerformLayout();
             this.tpControl.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownUserNomber)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownUserNumber)).EndInit();
             this.gbConnection.ResumeLayout(false);
             this.gbConnection.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).EndInit();
@@ -1730,7 +1730,7 @@ namespace Device
             this.Cursor = Cursors.Default;
         }
 
-        private void btnbtnCardOnly_Click(object sender, EventArgs e)
+        private void btnCardOnly_Click(object sender, EventArgs e)
         {
             if (IsDeviceDisconnected())
                 return;

@@ -234,7 +234,7 @@ namespace Tests
 			Assert.Equal(new[] { "DeleteEnrollData= True" }, Click(form, "buttonDeleteUser"));
 			Assert.Equal("1", Choose("cbMemoryStatus", 2, "btnGetDeviceStatus", "txtGetDeviceStatus"));
 			Assert.Equal("1", Choose("cbMemoryStatus", 3, "btnGetDeviceStatus", "txtGetDeviceStatus"));
-			Get<NumericUpDown>(form, "numericUpDownUserNomber").Value = 99;
+			Get<NumericUpDown>(form, "numericUpDownUserNumber").Value = 99;
 			Assert.Equal(new[] { "DeleteEnrollData= False" }, Click(form, "buttonDeleteUser"));
 			Assert.Equal(new[] { "Data " }, Click(form, "btnClearAllData"));
 			Assert.Equal("0", Choose("cbMemoryStatus", 1, "btnGetDeviceStatus", "txtGetDeviceStatus"));
