@@ -121,7 +121,7 @@ namespace Device
         {
             FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
             // This title is overwritten by the voice upload and delete handlers.
-            this.Text = "Device Control Utility v." + myFileVersionInfo.FileVersion.ToString();
+            this.Text = "Device Control Utility v." + myFileVersionInfo.FileVersion;
         }
 
         private void timerDeviceTimeUpdater_Tick(object sender, EventArgs e)
@@ -2066,7 +2066,6 @@ namespace Device
                                      ? TerminalEventInOutKind.GenericCheckIn
                                      : TerminalEventInOutKind.GenericCheckOut;
 
-                    info.InOutParameter = dwInOutMode;
                     info.InOutParameter = dwInOutMode;
 
                     if (io == ZkEventKind.AccessDenied)
